@@ -129,7 +129,7 @@ namespace DaldaLia
 			destDoc.Info.Creator = "Rallavex PDF Split and Merge";
 			destDoc.PageLayout = PdfPageLayout.SinglePage;
 			var options = new XPdfFontOptions(PdfFontEmbedding.Automatic);
-			var font = new XFont(numberingFont, options);
+			var font = new XFont(numberingFont.FontFamily.Name, numberingFont.Size, (XFontStyleEx)numberingFont.Style, options);
 			var format = new XStringFormat();
 			format.Alignment = XStringAlignment.Center;
 			format.LineAlignment = XLineAlignment.Far;
@@ -174,7 +174,7 @@ namespace DaldaLia
 						imgDest.Save(tempFile, myImageCodecInfo, myEncoderParameters);
 						imgDest.Dispose();
 						jpgImage = System.Drawing.Image.FromFile(tempFile);
-						lastImage = XImage.FromGdiPlusImage(jpgImage);
+						lastImage = XImage.FromFile(tempFile);
 					}
 					else
 						lastImage = XImage.FromFile(source.Filename);
@@ -301,7 +301,7 @@ namespace DaldaLia
 		private static void AddNumberingToPdfPage(Font numberingFont, int pageNo, PdfPage destPage)
 		{
 			var options = new XPdfFontOptions(PdfFontEmbedding.Automatic);
-			var font = new XFont(numberingFont, options);
+			var font = new XFont(numberingFont.FontFamily.Name, numberingFont.Size, (XFontStyleEx)numberingFont.Style, options);
 			var format = new XStringFormat();
 			format.Alignment = XStringAlignment.Center;
 			format.LineAlignment = XLineAlignment.Far;
@@ -465,7 +465,7 @@ namespace DaldaLia
 			var outputDoc = new PdfDocument();
 			outputDoc.PageLayout = PdfPageLayout.SinglePage;
 			var options = new XPdfFontOptions(PdfFontEmbedding.Automatic);
-			var font = new XFont(numberingFont, options);
+			var font = new XFont(numberingFont.FontFamily.Name, numberingFont.Size, (XFontStyleEx)numberingFont.Style, options);
 			var format = new XStringFormat();
 			format.Alignment = XStringAlignment.Center;
 			format.LineAlignment = XLineAlignment.Far;
@@ -484,7 +484,7 @@ namespace DaldaLia
 				var ph = (double) page.Height;
 				// The original rotation is read but each sheet is forced to landscape and split
 				// into left and right halves.
-				var originalRotation = page.Elements.GetInteger(PdfPage.Keys.Rotate);
+				var originalRotation = page.Elements.GetInteger("/Rotate");
 				// Create a graphical object which draws into the page
 				gfx = XGraphics.FromPdfPage(page);
 				xorigform.PageNumber = idx + 1;
@@ -531,7 +531,7 @@ namespace DaldaLia
 			var outputDoc = new PdfDocument();
 			outputDoc.PageLayout = PdfPageLayout.SinglePage;
 			var options = new XPdfFontOptions(PdfFontEmbedding.Automatic);
-			var font = new XFont(numberingFont, options);
+			var font = new XFont(numberingFont.FontFamily.Name, numberingFont.Size, (XFontStyleEx)numberingFont.Style, options);
 			var format = new XStringFormat();
 			format.Alignment = XStringAlignment.Center;
 			format.LineAlignment = XLineAlignment.Far;
@@ -565,13 +565,13 @@ namespace DaldaLia
 							var ratio = w/h;
 							var offsetx = i*(w/n);
 							var offsety = j*(h/m);
-							var rotate = page.Elements.GetInteger(PdfPage.Keys.Rotate);
+							var rotate = page.Elements.GetInteger("/Rotate");
 							origImage.PageNumber = imageindex + 1;
 							var box = new XRect(offsetx, offsety, w / n, h / m);
 							// Each cell is fitted with GetDrawingBox so the page keeps its aspect
 							// ratio inside the cell instead of being stretched.
 							var dBox = GetDrawingBox(new Rectangle((int)box.X, (int)box.Y, (int)box.Width, (int)box.Height), origImage.PixelWidth , origImage.PixelHeight);
-							gfx.DrawImage(origImage, dBox);
+							gfx.DrawImage(origImage, dBox.X, dBox.Y, dBox.Width, dBox.Height);
 							box.Inflate(0, -10);
 							if (activateNumbering)
 								gfx.DrawString("Seite " + (imageindex + 1), font, XBrushes.Black, box, format);
@@ -616,7 +616,7 @@ namespace DaldaLia
 			{
 				// On any failure an empty rectangle is returned after the message, so drawing then
 				// produces nothing for that cell.
-				MessageBox.Show(Strings.error + ": " + ex.Message, Strings.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(Strings2.error + ": " + ex.Message, Strings2.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return new Rectangle();
 			}
 		}

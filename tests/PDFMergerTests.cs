@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using DaldaLia.Model;
+using PdfSharp;
+using PdfSharp.Pdf;
+using Xunit;
+
+namespace DaldaLia.Tests
+{
+	public class PDFMergerTests : TestFiles
+	{
+		private static readonly Form1.ShowProgressDelegate noProgress = (text, steps) => { };
+		private static readonly Font font = new Font("Arial", 10);
+
+		private static double[] Widths(string path)
+		{
+			return Read(path).Pages.Cast<PdfPage>().Select(p => System.Math.Round(p.Width.Point)).ToArray();
+		}
+
+		[Fact]
+		public void SplitPDF_IntoSinglePages_NamesThemWithThreeDigits()
+		{
+			var source = Pdf("in.pdf", 201, 202, 203);
+
+			var files = PDFMerger.SplitPDF(source, Folder, "base", noProgress);
+
+			Assert.Equal(new[] { "base001.pdf", "base002.pdf", "base003.pdf" }, files.Select(Path.GetFileName));
+			Assert.Equal(new double[] { 202 }, Widths(files[1]));
+		}
+
+		[Fact]
+		public void SplitPDF_IntoGroups_SkipsPagesPastTheEnd()
+		{
+			var source = Pdf("in.pdf", 201, 202, 203);
+
+			var files = PDFMerger.SplitPDF(source, Folder, "base", new List<List<int>> { new List<int> { 1, 2 }, new List<int> { 3, 9 } }, noProgress);
+
+			Assert.Equal(new[] { "base1.pdf", "base2.pdf" }, files.Select(Path.GetFileName));
+			Assert.Equal(new double[] { 201, 202 }, Widths(files[0]));
+			Assert.Equal(new double[] { 203 }, Widths(files[1]));
+		}
+
+		[Fact]
+		public void MergePDFs_PageRangeAndPictures_InOrder()
+		{
+			var sources = new List<MergingSource>
+			{
+				new MergingSource { Filename = Pdf("in.pdf", 201, 202, 203, 204), StartPage = 2, EndPage = 3 },
+				new MergingSource { Filename = Picture("a.png", ImageFormat.Png), PageOrientation = PageOrientation.Landscape },
+				new MergingSource { Filename = Picture("b.jpg", ImageFormat.Jpeg), PageOrientation = PageOrientation.Portrait }
+			};
+			var dest = PathOf("out.pdf");
+
+			PDFMerger.MergePDFs(sources, dest, false, false, font, 80, noProgress);
+
+			Assert.Equal(new double[] { 202, 203, 842, 595 }, Widths(dest));
+		}
+
+		[Fact]
+		public void MergePDFUsingSharpPDF_AppendsAllPages()
+		{
+			var dest = PathOf("out.pdf");
+
+			Assert.True(PDFMerger.MergePDFUsingSharpPDF(new List<string> { Pdf("a.pdf", 201, 202), Pdf("b.pdf", 203) }, dest));
+
+			Assert.Equal(new double[] { 201, 202, 203 }, Widths(dest));
+		}
+
+		[Fact]
+		public void GetPageCountAndOrientation()
+		{
+			var landscape = Pdf("landscape.pdf", 900, 900);
+			var noPdf = PathOf("no.pdf");
+			File.WriteAllText(noPdf, "no PDF");
+
+			Assert.Equal(2, PDFMerger.GetPageCount(landscape));
+			Assert.Equal(PageOrientation.Landscape, PDFMerger.GetPageOrientation(landscape));
+			Assert.Equal(PageOrientation.Portrait, PDFMerger.GetPageOrientation(Pdf("portrait.pdf", 500)));
+			Assert.Equal(-1, PDFMerger.GetPageCount(noPdf));
+		}
+
+		[Fact]
+		public void StoredPassword_OpensProtectedPdfWithoutDialog()
+		{
+			var doc = Read(Pdf("plain.pdf", 900, 900, 900));
+			var output = new PdfDocument();
+			foreach (PdfPage page in doc.Pages)
+				output.AddPage(page);
+			output.SecuritySettings.UserPassword = "secret";
+			var protectedPdf = PathOf("protected.pdf");
+			output.Save(protectedPdf);
+
+			Assert.False(PDFMerger.IsPasswordProtected(protectedPdf));
+			PDFMerger.SavePassword(protectedPdf, "secret");
+
+			Assert.Equal(3, PDFMerger.GetPageCount(protectedPdf));
+			Assert.Equal(3, PDFMerger.SplitPDF(protectedPdf, Folder, "part", noProgress).Count);
+			Assert.True(PDFMerger.IsPasswordProtected(protectedPdf));
+		}
+
+		[Fact]
+		public void TwoOnOne_PutsTwoPagesOnALandscapeSheet()
+		{
+			var dest = PathOf("out.pdf");
+			var bookmarks = new Bookmarks();
+
+			PDFMerger.TwoOnOne(Pdf("in.pdf", 595, 595, 595), dest, false, font, noProgress, ref bookmarks);
+
+			var sheets = Read(dest).Pages.Cast<PdfPage>().ToList();
+			Assert.Equal(2, sheets.Count);
+			Assert.All(sheets, sheet => Assert.True(sheet.Width > sheet.Height));
+		}
+
+		[Fact]
+		public void NMOnOne_PutsFourPagesOnASheet()
+		{
+			var dest = PathOf("out.pdf");
+			var bookmarks = new Bookmarks();
+
+			PDFMerger.NMOnOne(2, 2, Pdf("in.pdf", 595, 595, 595, 595, 595), dest, false, font, noProgress, ref bookmarks);
+
+			Assert.Equal(2, Read(dest).PageCount);
+		}
+
+		[Fact]
+		public void GetDrawingBox_KeepsAspectRatioInsideTheCell()
+		{
+			var wide = PDFMerger.GetDrawingBox(new Rectangle(100, 50, 200, 200), 400, 200);
+			var tall = PDFMerger.GetDrawingBox(new Rectangle(100, 50, 200, 200), 100, 200);
+
+			Assert.Equal(new Rectangle(100, 100, 200, 100), wide);
+			Assert.Equal(new Rectangle(150, 50, 100, 200), tall);
+		}
+	}
+}
