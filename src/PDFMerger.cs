@@ -380,6 +380,8 @@ namespace DaldaLia
 					{
 						SavePassword(filename, currentPassword);
 						pageCount = inputDoc.PageCount;
+						if (pageCount > 0)
+							orient = inputDoc.Pages[0].Orientation;
 					}
 				}
 			}

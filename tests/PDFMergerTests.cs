@@ -97,6 +97,7 @@ namespace DaldaLia.Tests
 			PDFMerger.SavePassword(protectedPdf, "secret");
 
 			Assert.Equal(3, PDFMerger.GetPageCount(protectedPdf));
+			Assert.Equal(PageOrientation.Landscape, PDFMerger.GetPageOrientation(protectedPdf));
 			Assert.Equal(3, PDFMerger.SplitPDF(protectedPdf, Folder, "part", noProgress).Count);
 			Assert.True(PDFMerger.IsPasswordProtected(protectedPdf));
 		}
