@@ -44,8 +44,8 @@ namespace DaldaLia
             groupBox2.Text = Strings2.ConfigForm_groupBox2_Text;
             label1.Text = Strings2.ConfigForm_label1_Text;
             label2.Text = Strings2.ConfigForm_label2_Text;
-            radioButtonAlwaysSaveAs.Text = Strings2.ConfigForm_radioButtonAlwaysSaveAs_Text;
-            radioButtonAskOnSave.Text = Strings2.ConfigForm_radioButtonAskOnSave_Text;
+            radioButtonAlwaysSaveAs.Text = Strings2.ConfigForm_radioButtonAskOnSave_Text;
+            radioButtonAskOnSave.Text = Strings2.ConfigForm_radioButtonAlwaysSaveAs_Text;
             tabPage1.Text = Strings2.ConfigForm_tabPage1_Text;
             tabPage2.Text = Strings2.ConfigForm_tabPage2_Text;
             tabPage3.Text = Strings2.ConfigForm_tabPage3_Text;
