@@ -156,13 +156,17 @@ namespace DaldaLia
 					var ratio = pw/ph;
 					XImage lastImage;
 					if (ext.Equals(".jpg", StringComparison.InvariantCultureIgnoreCase) ||
-					    ext.Equals(".jpeg", StringComparison.InvariantCultureIgnoreCase))
+					    ext.Equals(".jpeg", StringComparison.InvariantCultureIgnoreCase) ||
+					    ext.Equals(".gif", StringComparison.InvariantCultureIgnoreCase) ||
+					    ext.Equals(".tif", StringComparison.InvariantCultureIgnoreCase) ||
+					    ext.Equals(".tiff", StringComparison.InvariantCultureIgnoreCase))
 					{
 						var imgSrc = System.Drawing.Image.FromFile(source.Filename);
 						var imgDest = new Bitmap(imgSrc.Width, imgSrc.Height, PixelFormat.Format24bppRgb);
-						// The JPEG is redrawn into a 24-bit bitmap and re-encoded at jpgQuality
-						// into a temp file so the PDF embeds that quality; the temp file is
-						// deleted only after the document is saved.
+						// The JPEG (or GIF or TIFF, which PDFsharp cannot read) is redrawn into a
+						// 24-bit bitmap and re-encoded as JPEG at jpgQuality into a temp file so
+						// the PDF embeds that quality; the temp file is deleted only after the
+						// document is saved.
 						tempFile = Path.GetTempFileName();
 						var gr = Graphics.FromImage(imgDest);
 						gr.DrawImage(imgSrc, new Rectangle(0, 0, imgSrc.Width, imgSrc.Height));
@@ -190,6 +194,9 @@ namespace DaldaLia
 					// the same proportions.
 					gfxDest.DrawImage(lastImage, lt, tp, pw, pw/iaspect);
 					InsertWatermarkImage(watermarkImage, destPage, gfxDest);
+					gfxDest.Dispose();
+					if (addNumbering)
+						AddNumberingToPdfPage(numberingFont, pageNumber++, destPage);
 				}
 				else if (Path.GetExtension(source.Filename).Equals(".pdf", StringComparison.InvariantCultureIgnoreCase))
 				{
@@ -223,6 +230,8 @@ namespace DaldaLia
 						var pagetoCopy = pdfFile.Pages[i - 1];
 						var copiedPage = destDoc.AddPage(pagetoCopy);
 						InsertWatermarkImage(watermarkImage, copiedPage);
+						if (addNumbering)
+							AddNumberingToPdfPage(numberingFont, pageNumber++, copiedPage);
 						showProgress("Datei '" + source.Filename + "': Seite " + i + " wird verarbeitet", 1);
 						// For unrotated pages the source size is copied explicitly so the new page
 						// keeps the original dimensions.
@@ -271,9 +280,11 @@ namespace DaldaLia
 				var ph = (double)destPage.Height;
 				var ratio = pw / ph;
 				var image = XImage.FromFile(watermarkImage);
-				// PDF pages pass no graphics and get a fresh one here; image pages pass the one
-				// already drawing the picture so the watermark lands on top of it.
-				if (destGfx == null)
+				// PDF pages pass no graphics and get a fresh one here, disposed when done so the
+				// page can be numbered; image pages pass the one already drawing the picture so
+				// the watermark lands on top of it.
+				var ownGfx = destGfx == null;
+				if (ownGfx)
 					destGfx = XGraphics.FromPdfPage(destPage);
 				var iaspect = (double)image.PixelWidth / image.PixelHeight;
 				if (iaspect > ratio)
@@ -284,6 +295,8 @@ namespace DaldaLia
 				var tp = (0.5 * ((double)destPage.Height - ph));
 				destGfx.DrawImage(image, lt, tp, pw, pw / iaspect);
 				image.Dispose();
+				if (ownGfx)
+					destGfx.Dispose();
 			}
 		}
 
@@ -524,6 +537,7 @@ namespace DaldaLia
 						gfx.DrawString("Seite " + (idx + 2), font, XBrushes.Black, box, format);
 				}
 			}
+			bookmarks = newbookmarks;
 			outputDoc.Save(destfile);
 		}
 
@@ -581,6 +595,7 @@ namespace DaldaLia
 					}
 				}
 			}
+			bookmarks = newbookmarks;
 			try
 			{
 				outputDoc.Save(destfile);

@@ -60,6 +60,41 @@ namespace DaldaLia.Tests
 		}
 
 		[Fact]
+		public void MergePDFs_NumbersEveryPage_BesideTheWatermark()
+		{
+			var sources = new List<MergingSource>
+			{
+				new MergingSource { Filename = Pdf("in.pdf", 595, 595), StartPage = 1, EndPage = 2 },
+				new MergingSource { Filename = Picture("a.png", ImageFormat.Png) }
+			};
+			var dest = PathOf("out.pdf");
+
+			PDFMerger.MergePDFs(sources, dest, true, false, font, 80, noProgress, Picture("mark.png", ImageFormat.Png));
+
+			var texts = PageTexts(dest);
+			Assert.Equal(3, texts.Length);
+			for (var i = 0; i < 3; i++)
+				Assert.Contains("Seite " + (i + 1), texts[i]);
+			// one watermark on each PDF page; the picture page holds the picture and the watermark
+			Assert.Equal(new[] { 1, 2, 3, 3 }, ImagePages(dest));
+		}
+
+		[Fact]
+		public void MergePDFs_PlacesGifAndTiff()
+		{
+			var sources = new List<MergingSource>
+			{
+				new MergingSource { Filename = Picture("a.gif", ImageFormat.Gif) },
+				new MergingSource { Filename = Picture("b.tif", ImageFormat.Tiff) }
+			};
+			var dest = PathOf("out.pdf");
+
+			PDFMerger.MergePDFs(sources, dest, false, false, font, 80, noProgress);
+
+			Assert.Equal(new[] { 1, 2 }, ImagePages(dest));
+		}
+
+		[Fact]
 		public void MergePDFUsingSharpPDF_AppendsAllPages()
 		{
 			var dest = PathOf("out.pdf");
@@ -107,12 +142,14 @@ namespace DaldaLia.Tests
 		{
 			var dest = PathOf("out.pdf");
 			var bookmarks = new Bookmarks();
+			bookmarks.Add(3, "three");
 
 			PDFMerger.TwoOnOne(Pdf("in.pdf", 595, 595, 595), dest, false, font, noProgress, ref bookmarks);
 
 			var sheets = Read(dest).Pages.Cast<PdfPage>().ToList();
 			Assert.Equal(2, sheets.Count);
 			Assert.All(sheets, sheet => Assert.True(sheet.Width > sheet.Height));
+			Assert.Equal(new[] { "three" }, bookmarks.GetBookmarks(2));
 		}
 
 		[Fact]
@@ -120,10 +157,12 @@ namespace DaldaLia.Tests
 		{
 			var dest = PathOf("out.pdf");
 			var bookmarks = new Bookmarks();
+			bookmarks.Add(5, "five");
 
 			PDFMerger.NMOnOne(2, 2, Pdf("in.pdf", 595, 595, 595, 595, 595), dest, false, font, noProgress, ref bookmarks);
 
 			Assert.Equal(2, Read(dest).PageCount);
+			Assert.Equal(new[] { "five" }, bookmarks.GetBookmarks(2));
 		}
 
 		[Fact]

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
@@ -75,16 +76,32 @@ namespace DaldaLia.Tests
 		/// </summary>
 		public static string[] PageTexts(string path)
 		{
-			var info = new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -")
+			// each page ends with a form feed
+			var pages = Poppler("pdftotext", "-layout \"" + path + "\" -").Split('\f');
+			return pages.Take(pages.Length - 1).ToArray();
+		}
+
+		/// <summary>
+		/// The page number of each image that pdfimages from poppler-utils lists.
+		/// </summary>
+		public static int[] ImagePages(string path)
+		{
+			var lines = Poppler("pdfimages", "-list \"" + path + "\"").Split('\n');
+			return lines.Skip(2).Where(l => l.Trim().Length > 0).Select(l => int.Parse(l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[0])).ToArray();
+		}
+
+		private static string Poppler(string tool, string arguments)
+		{
+			var info = new ProcessStartInfo(tool, arguments)
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true
 			};
 			using (var process = Process.Start(info))
 			{
-				var text = process.StandardOutput.ReadToEnd();
+				var output = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
-				return text.TrimEnd('\f', '\n').Split('\f');
+				return output;
 			}
 		}
 
