@@ -138,6 +138,7 @@ namespace DaldaLia
 			// ImageColumn
 			// 
 			this.ImageColumn.DefaultCellStyle.NullValue = null;
+			this.ImageColumn.HeaderText = "";
 			this.ImageColumn.Name = "ImageColumn";
 			this.ImageColumn.Width = 40;
 			// 
@@ -149,6 +150,7 @@ namespace DaldaLia
 			// 
 			// PageCountColumn
 			// 
+			this.PageCountColumn.HeaderText = "Pages";
 			this.PageCountColumn.Name = "PageCountColumn";
 			this.PageCountColumn.ReadOnly = true;
 			this.PageCountColumn.Width = 60;
@@ -156,6 +158,7 @@ namespace DaldaLia
 			// OrientationColumn
 			// 
 			this.OrientationColumn.DefaultCellStyle.NullValue = null;
+			this.OrientationColumn.HeaderText = "Orientation";
 			this.OrientationColumn.Name = "OrientationColumn";
 			this.OrientationColumn.Width = 60;
 			// 

@@ -143,8 +143,11 @@ namespace DaldaLia
 				var result = checkBoxSplitFiles.Checked
 					? SplitFiles(sources, Path.GetDirectoryName(destination))
 					: MergeFiles(sources, destination, settings);
+				// Mono opens no document by itself; xdg-open hands it to the desktop's viewer.
 				if (settings.ShowPDFAfterSave)
-					Process.Start(result);
+					Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+						? new ProcessStartInfo("xdg-open", "\"" + result + "\"")
+						: new ProcessStartInfo(result));
 				return true;
 			}
 			catch (Exception ex)

@@ -34,6 +34,7 @@ namespace DaldaLia
                 DataGridViewCell cell = row.Cells[i];
                 cell.Value = row1.Cells[i].Value;
                 cell.Tag = row1.Cells[i].Tag;
+                cell.ToolTipText = row1.Cells[i].ToolTipText;
 
                 // The bounds are copied with the value so the target cell ends up with the
                 // source's range.
@@ -57,6 +58,7 @@ namespace DaldaLia
             {
                 cell.Value = this.Rows[j].Cells[cell.ColumnIndex].Value;
                 cell.Tag = this.Rows[j].Cells[cell.ColumnIndex].Tag;
+                cell.ToolTipText = this.Rows[j].Cells[cell.ColumnIndex].ToolTipText;
 
                 if (cell is DataGridViewNumericUpDownCell)
                 {
@@ -76,6 +78,7 @@ namespace DaldaLia
             {
                 cell.Value = row1.Cells[cell.ColumnIndex].Value;
                 cell.Tag = row1.Cells[cell.ColumnIndex].Tag;
+                cell.ToolTipText = row1.Cells[cell.ColumnIndex].ToolTipText;
 
                 if (cell is DataGridViewNumericUpDownCell)
                 {

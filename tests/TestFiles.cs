@@ -105,7 +105,7 @@ namespace DaldaLia.Tests
 			}
 		}
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
 			Directory.Delete(Folder, true);
 		}
