@@ -3,7 +3,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DaldaLia.Model;
+using DaldaLia.Resources;
+using DaldaLia.UI;
 using PdfSharp;
 using PdfSharp.Pdf;
 using Xunit;
@@ -117,16 +120,21 @@ namespace DaldaLia.Tests
 			Assert.Equal(-1, PDFMerger.GetPageCount(noPdf));
 		}
 
+		private string Protected(string name)
+		{
+			var output = new PdfDocument();
+			foreach (PdfPage page in Read(Pdf("plain-" + name, 900, 900, 900)).Pages)
+				output.AddPage(page);
+			output.SecuritySettings.UserPassword = "secret";
+			var path = PathOf(name);
+			output.Save(path);
+			return path;
+		}
+
 		[Fact]
 		public void StoredPassword_OpensProtectedPdfWithoutDialog()
 		{
-			var doc = Read(Pdf("plain.pdf", 900, 900, 900));
-			var output = new PdfDocument();
-			foreach (PdfPage page in doc.Pages)
-				output.AddPage(page);
-			output.SecuritySettings.UserPassword = "secret";
-			var protectedPdf = PathOf("protected.pdf");
-			output.Save(protectedPdf);
+			var protectedPdf = Protected("protected.pdf");
 
 			Assert.False(PDFMerger.IsPasswordProtected(protectedPdf));
 			PDFMerger.SavePassword(protectedPdf, "secret");
@@ -135,6 +143,36 @@ namespace DaldaLia.Tests
 			Assert.Equal(PageOrientation.Landscape, PDFMerger.GetPageOrientation(protectedPdf));
 			Assert.Equal(3, PDFMerger.SplitPDF(protectedPdf, Folder, "part", noProgress).Count);
 			Assert.True(PDFMerger.IsPasswordProtected(protectedPdf));
+		}
+
+		[Fact]
+		public void PasswordDialog_IsAskedOnce_CancelRefusesTheFile()
+		{
+			var protectedPdf = Protected("protected.pdf");
+			var cancelled = Protected("cancelled.pdf");
+			var asked = new List<string>();
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (var dialog in Application.OpenForms.OfType<EnterPasswordDialog>().ToList())
+					{
+						var label = MessageBoxes.Find<Label>(dialog, "labelFile").Text;
+						asked.Add(label);
+						MessageBoxes.Find<TextBox>(dialog, "textBoxPassword").Text = "secret";
+						MessageBoxes.Find<Button>(dialog, label.Contains("cancelled") ? "buttonCancel" : "buttonOK").PerformClick();
+					}
+				};
+				timer.Start();
+
+				Assert.Equal(3, PDFMerger.GetPageCount(protectedPdf));
+				Assert.Equal(PageOrientation.Landscape, PDFMerger.GetPageOrientation(protectedPdf));
+				Assert.Equal(-1, PDFMerger.GetPageCount(cancelled));
+			}
+
+			Assert.Equal(new[] { string.Format(Strings2.fileIsPasswordProtected, "protected.pdf"), string.Format(Strings2.fileIsPasswordProtected, "cancelled.pdf") }, asked);
+			Assert.True(PDFMerger.IsPasswordProtected(protectedPdf));
+			Assert.False(PDFMerger.IsPasswordProtected(cancelled));
 		}
 
 		[Fact]
