@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,6 +26,13 @@ namespace DaldaLia
 		/// The picture types that PDFMerger.MergePDFs places on a page of their own
 		/// </summary>
 		private static readonly string[] imageExtensions = { ".jpg", ".jpeg", ".bmp", ".gif", ".tif", ".tiff", ".png" };
+
+		/// <summary>
+		/// The pictures of the list: a file's page in cell 0, a row's portrait or landscape page in cell 3
+		/// </summary>
+		private static readonly Image pageImage = new Bitmap(typeof(Form1), "Resources.page.png");
+		private static readonly Image portraitImage = new Bitmap(typeof(Form1), "Resources.portrait.png");
+		private static readonly Image landscapeImage = new Bitmap(typeof(Form1), "Resources.landscape.png");
 
 		private string watermarkFile;
 
@@ -87,6 +95,7 @@ namespace DaldaLia
 				DataGridViewRow row = null;
 				ImprovedDataGridView.InitRow(ref row);
 				row.Height = dataGridView1.DefaultRowHeight;
+				row.Cells[0].Value = pageImage;
 				row.Cells[1].Value = Path.GetFileNameWithoutExtension(filename);
 				row.Cells[1].Tag = filename;
 				row.Cells[2].Value = pageCount.ToString();
@@ -106,6 +115,7 @@ namespace DaldaLia
 		private static void SetOrientation(DataGridViewCell cell, PageOrientation orientation)
 		{
 			cell.Tag = orientation;
+			cell.Value = orientation == PageOrientation.Portrait ? portraitImage : landscapeImage;
 			cell.ToolTipText = string.Format(Strings2.orientationCellToolTip,
 			                                 orientation == PageOrientation.Portrait ? Strings2.portrait : Strings2.landscape);
 		}

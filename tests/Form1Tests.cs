@@ -1,6 +1,8 @@
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DaldaLia.Properties;
 using DaldaLia.Resources;
@@ -57,6 +59,7 @@ namespace DaldaLia.Tests
 			Assert.Empty(form.AddFiles(new[] { pdf, Picture("pic.png", ImageFormat.Png) }));
 
 			var cells = grid.Rows[0].Cells;
+			Assert.IsAssignableFrom<Image>(cells[0].Value);
 			Assert.Equal(new object[] { "wide", pdf, "2", PageOrientation.Landscape, 1, 2 },
 			             new[] { cells[1].Value, cells[1].Tag, cells[2].Value, cells[3].Tag, cells[4].Value, cells[5].Value });
 			Assert.Equal(string.Format(Strings2.orientationCellToolTip, Strings2.landscape), cells[3].ToolTipText);
@@ -64,6 +67,26 @@ namespace DaldaLia.Tests
 			cells = grid.Rows[1].Cells;
 			Assert.Equal(new object[] { "1", PageOrientation.Portrait, 1 }, new[] { cells[2].Value, cells[3].Tag, cells[5].Value });
 			Assert.Equal(1, ((DataGridViewNumericUpDownCell)cells[5]).Maximum);
+			var orientationImage = (Image)cells[3].Value;
+			Assert.True(orientationImage.Height > orientationImage.Width);
+		}
+
+		[Fact]
+		public void OrientationCellClick_TurnsAPictureToALandscapePage()
+		{
+			form.AddFiles(new[] { Picture("pic.png", ImageFormat.Png) });
+			var dest = PathOf("out.pdf");
+
+			typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+			                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 0) });
+
+			var cell = grid.Rows[0].Cells[3];
+			var image = (Image)cell.Value;
+			Assert.True(image.Width > image.Height);
+			Assert.Equal(PageOrientation.Landscape, cell.Tag);
+			Assert.True(form.ProcessFiles(dest));
+			var page = Read(dest).Pages[0];
+			Assert.True(page.Width > page.Height);
 		}
 
 		[Fact]
