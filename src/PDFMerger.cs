@@ -40,7 +40,7 @@ namespace DaldaLia
 			catch (Exception ex)
 			{
 				// Only exceptions whose message contains "password" get a second open with the
-				// prompt; any other failure leaves inputDoc null and the page loop below throws.
+				// prompt; any other failure, or a cancelled prompt, goes on to the caller.
 				if (ex.Message.Contains("password"))
 				{
 					// PasswordProvider reads passwordFile to know which file it is asked for, so
@@ -50,6 +50,8 @@ namespace DaldaLia
 					if (inputDoc != null)
 						SavePassword(sourceFilename, currentPassword);
 				}
+				if (inputDoc == null)
+					throw;
 			}
 
 			var pdfFiles = new List<string>();
@@ -89,6 +91,8 @@ namespace DaldaLia
 					if (inputDoc != null)
 						SavePassword(sourceFilename, currentPassword);
 				}
+				if (inputDoc == null)
+					throw;
 			}
 			var pdfFiles = new List<string>();
 			var ct = 1;
@@ -221,6 +225,9 @@ namespace DaldaLia
 							var result = MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
+						// A cancelled password prompt goes on to the caller.
+						if (pdfFile == null)
+							throw;
 					}
 
 					var oldCount = destDoc.PageCount;

@@ -9,6 +9,7 @@ using DaldaLia.Resources;
 using DaldaLia.UI;
 using PdfSharp;
 using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace DaldaLia.Tests
@@ -32,6 +33,7 @@ namespace DaldaLia.Tests
 
 			Assert.Equal(new[] { "base001.pdf", "base002.pdf", "base003.pdf" }, files.Select(Path.GetFileName));
 			Assert.Equal(new double[] { 202 }, Widths(files[1]));
+			Assert.Throws<FileNotFoundException>(() => PDFMerger.SplitPDF(PathOf("missing.pdf"), Folder, "base", noProgress));
 		}
 
 		[Fact]
@@ -44,6 +46,7 @@ namespace DaldaLia.Tests
 			Assert.Equal(new[] { "base1.pdf", "base2.pdf" }, files.Select(Path.GetFileName));
 			Assert.Equal(new double[] { 201, 202 }, Widths(files[0]));
 			Assert.Equal(new double[] { 203 }, Widths(files[1]));
+			Assert.Throws<FileNotFoundException>(() => PDFMerger.SplitPDF(PathOf("missing.pdf"), Folder, "base", new List<List<int>> { new List<int> { 1 } }, noProgress));
 		}
 
 		[Fact]
@@ -168,9 +171,13 @@ namespace DaldaLia.Tests
 				Assert.Equal(3, PDFMerger.GetPageCount(protectedPdf));
 				Assert.Equal(PageOrientation.Landscape, PDFMerger.GetPageOrientation(protectedPdf));
 				Assert.Equal(-1, PDFMerger.GetPageCount(cancelled));
+				// a cancelled prompt during a merge or split goes on to the caller
+				Assert.Throws<PdfReaderException>(() => PDFMerger.MergePDFs(new List<MergingSource> { new MergingSource { Filename = cancelled, StartPage = 1, EndPage = 1 } }, PathOf("out.pdf"), false, false, font, 80, noProgress));
+				Assert.Throws<PdfReaderException>(() => PDFMerger.SplitPDF(cancelled, Folder, "part", noProgress));
 			}
 
-			Assert.Equal(new[] { string.Format(Strings2.fileIsPasswordProtected, "protected.pdf"), string.Format(Strings2.fileIsPasswordProtected, "cancelled.pdf") }, asked);
+			var cancelledAsked = string.Format(Strings2.fileIsPasswordProtected, "cancelled.pdf");
+			Assert.Equal(new[] { string.Format(Strings2.fileIsPasswordProtected, "protected.pdf"), cancelledAsked, cancelledAsked, cancelledAsked }, asked);
 			Assert.True(PDFMerger.IsPasswordProtected(protectedPdf));
 			Assert.False(PDFMerger.IsPasswordProtected(cancelled));
 		}
