@@ -248,6 +248,8 @@ namespace DaldaLia
 							copiedPage.Height = pagetoCopy.Height;
 						}
 					}
+					if (addBookmarks)
+						destDoc.Outlines.Add(Path.GetFileNameWithoutExtension(source.Filename), destDoc.Pages[oldCount]);
 				}
 			}
 			try

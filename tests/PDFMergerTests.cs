@@ -54,15 +54,19 @@ namespace DaldaLia.Tests
 		{
 			var sources = new List<MergingSource>
 			{
-				new MergingSource { Filename = Pdf("in.pdf", 201, 202, 203, 204), StartPage = 2, EndPage = 3 },
 				new MergingSource { Filename = Picture("a.png", ImageFormat.Png), PageOrientation = PageOrientation.Landscape },
+				new MergingSource { Filename = Pdf("in.pdf", 201, 202, 203, 204), StartPage = 2, EndPage = 3 },
 				new MergingSource { Filename = Picture("b.jpg", ImageFormat.Jpeg), PageOrientation = PageOrientation.Portrait }
 			};
 			var dest = PathOf("out.pdf");
 
-			PDFMerger.MergePDFs(sources, dest, false, false, font, 80, noProgress);
+			PDFMerger.MergePDFs(sources, dest, false, true, font, 80, noProgress);
 
-			Assert.Equal(new double[] { 202, 203, 842, 595 }, Widths(dest));
+			Assert.Equal(new double[] { 842, 202, 203, 595 }, Widths(dest));
+			// the bookmark of a PDF stands at its first merged page
+			var doc = Read(dest);
+			Assert.Equal("in", doc.Outlines.Single().Title);
+			Assert.Same(doc.Pages[1], doc.Outlines.Single().DestinationPage);
 		}
 
 		[Fact]
