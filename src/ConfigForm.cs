@@ -123,6 +123,7 @@ namespace DaldaLia
 
 			if (fbResult == DialogResult.OK)
 				textBoxPath.Text = fb.SelectedPath;
+			fb.Dispose();
 		}
 
 		/// <summary>

@@ -128,6 +128,7 @@ namespace DaldaLia
 		                             Form1.ShowProgressDelegate showProgress, string watermarkImage = null)
 		{
 			var tempFile = string.Empty;
+			var tempFiles = new List<string>();
 			var jpgImage = (System.Drawing.Image)null;
 			var destDoc = new PdfDocument();
 			destDoc.Info.Creator = "Rallavex PDF Split and Merge";
@@ -169,18 +170,22 @@ namespace DaldaLia
 						var imgDest = new Bitmap(imgSrc.Width, imgSrc.Height, PixelFormat.Format24bppRgb);
 						// The JPEG (or GIF or TIFF, which PDFsharp cannot read) is redrawn into a
 						// 24-bit bitmap and re-encoded as JPEG at jpgQuality into a temp file so
-						// the PDF embeds that quality; the temp file is deleted only after the
+						// the PDF embeds that quality; the temp files are deleted only after the
 						// document is saved.
 						tempFile = Path.GetTempFileName();
+						tempFiles.Add(tempFile);
 						var gr = Graphics.FromImage(imgDest);
 						gr.DrawImage(imgSrc, new Rectangle(0, 0, imgSrc.Width, imgSrc.Height));
 						gr.Dispose();
+						imgSrc.Dispose();
 						var myEncoderParameter = new EncoderParameter(Encoder.Quality, (long) jpgQuality);
 						var myImageCodecInfo = GetEncoderInfo("image/jpeg");
 						var myEncoderParameters = new EncoderParameters(1);
 						myEncoderParameters.Param[0] = myEncoderParameter;
 						imgDest.Save(tempFile, myImageCodecInfo, myEncoderParameters);
 						imgDest.Dispose();
+						if (jpgImage != null)
+							jpgImage.Dispose();
 						jpgImage = System.Drawing.Image.FromFile(tempFile);
 						lastImage = XImage.FromFile(tempFile);
 					}
@@ -257,8 +262,9 @@ namespace DaldaLia
 				destDoc.Save(destFilename);
 				if (jpgImage != null)
 					jpgImage.Dispose();
-				if (!String.IsNullOrEmpty(tempFile) && File.Exists(tempFile))
-					File.Delete(tempFile);
+				foreach (var file in tempFiles)
+					if (File.Exists(file))
+						File.Delete(file);
 			}
 			catch (System.IO.IOException ex)
 			{
