@@ -554,6 +554,7 @@ namespace DaldaLia
 			}
 			bookmarks = newbookmarks;
 			outputDoc.Save(destfile);
+			xorigform.Dispose();
 		}
 
 		public static void NMOnOne(int n, int m, string filename, string destfile, bool activateNumbering, Font numberingFont,
@@ -620,6 +621,7 @@ namespace DaldaLia
 			{
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
+			origImage.Dispose();
 		}
 
 		// Hier werden die Bildabmessungen als Ausgangspunkt genommen
