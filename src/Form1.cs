@@ -8,8 +8,11 @@ using System.Windows.Forms;
 using DaldaLia.Model;
 using DaldaLia.Properties;
 using DaldaLia.Resources;
+using DaldaLia.Util;
 using DataGridViewNumericUpDownElements;
 using PdfSharp;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace DaldaLia
 {
@@ -169,7 +172,8 @@ namespace DaldaLia
 
 		/// <summary>
 		/// 1 on 1 merges straight into destination; 2 on 1 and 4 on 1 merge into a temporary
-		/// file first and impose its pages onto the sheets of destination.
+		/// file first and impose its pages onto the sheets of destination, and its bookmarks
+		/// onto the sheets that their pages land on.
 		/// </summary>
 		private string MergeFiles(List<MergingSource> sources, string destination, Settings settings)
 		{
@@ -182,11 +186,26 @@ namespace DaldaLia
 				var tempFile = Path.GetTempFileName();
 				PDFMerger.MergePDFs(sources, tempFile, false, settings.addBookmarks, fontDialog1.Font, settings.JpgQuality, ShowProgress, watermark);
 				var bookmarks = new Bookmarks();
+				if (settings.addBookmarks)
+				{
+					var merged = CompatiblePdfReader.Open(tempFile, PdfDocumentOpenMode.Import);
+					var pages = merged.Pages.Cast<PdfPage>().ToList();
+					foreach (var outline in merged.Outlines)
+						bookmarks.Add(pages.IndexOf(outline.DestinationPage) + 1, outline.Title);
+				}
 				if (radioButtonTwoOnOne.Checked)
 					PDFMerger.TwoOnOne(tempFile, destination, footer, fontDialog1.Font, ShowProgress, ref bookmarks);
 				else
 					PDFMerger.NMOnOne(2, 2, tempFile, destination, footer, fontDialog1.Font, ShowProgress, ref bookmarks);
 				File.Delete(tempFile);
+				if (settings.addBookmarks)
+				{
+					var sheets = CompatiblePdfReader.Open(destination, PdfDocumentOpenMode.Modify);
+					for (var sheet = 1; sheet <= sheets.PageCount; sheet++)
+						foreach (var title in bookmarks.GetBookmarks(sheet))
+							sheets.Outlines.Add(title, sheets.Pages[sheet - 1]);
+					sheets.Save(destination);
+				}
 			}
 			toolStripStatusLabel1.Text = Strings2.fileSuccessfullyStored;
 			return destination;

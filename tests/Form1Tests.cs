@@ -135,7 +135,10 @@ namespace DaldaLia.Tests
 		[Fact]
 		public void ProcessFiles_ImposesTwoAndFourOnOne()
 		{
-			form.AddFiles(new[] { Pdf("a.pdf", 595, 595, 595, 595, 595) });
+			var settings = new Settings();
+			settings.addBookmarks = true;
+			settings.Save();
+			form.AddFiles(new[] { Pdf("a.pdf", 595, 595, 595), Pdf("b.pdf", 595, 595) });
 			var two = PathOf("two.pdf");
 			var four = PathOf("four.pdf");
 
@@ -144,9 +147,15 @@ namespace DaldaLia.Tests
 			Find<RadioButton>(form, "radioButtonFourOnOne").Checked = true;
 			Assert.True(form.ProcessFiles(four));
 
-			Assert.Equal(3, Read(two).PageCount);
-			Assert.True(Read(two).Pages[0].Width > Read(two).Pages[0].Height);
-			Assert.Equal(2, Read(four).PageCount);
+			var twoDoc = Read(two);
+			var fourDoc = Read(four);
+			Assert.Equal(3, twoDoc.PageCount);
+			Assert.True(twoDoc.Pages[0].Width > twoDoc.Pages[0].Height);
+			Assert.Equal(2, fourDoc.PageCount);
+			// b's bookmark moves with its first page, page 4: to sheet 2 of 2 on 1, sheet 1 of 4 on 1
+			Assert.Equal(new[] { "a", "b" }, twoDoc.Outlines.Select(o => o.Title));
+			Assert.Same(twoDoc.Pages[1], twoDoc.Outlines[1].DestinationPage);
+			Assert.Same(fourDoc.Pages[0], fourDoc.Outlines[1].DestinationPage);
 		}
 
 		[Fact]
