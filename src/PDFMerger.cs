@@ -129,7 +129,7 @@ namespace DaldaLia
 		{
 			var tempFile = string.Empty;
 			var tempFiles = new List<string>();
-			var jpgImage = (System.Drawing.Image)null;
+			System.Drawing.Image jpgImage = null;
 			var destDoc = new PdfDocument();
 			destDoc.Info.Creator = "Rallavex PDF Split and Merge";
 			destDoc.PageLayout = PdfPageLayout.SinglePage;
@@ -209,7 +209,7 @@ namespace DaldaLia
 				}
 				else if (Path.GetExtension(source.Filename).Equals(".pdf", StringComparison.InvariantCultureIgnoreCase))
 				{
-					var pdfFile = (PdfDocument) null;
+					PdfDocument pdfFile = null;
 					try
 					{
 						pdfFile = CompatiblePdfReader.Open(source.Filename, PdfDocumentOpenMode.Import);
@@ -227,7 +227,7 @@ namespace DaldaLia
 						{
 							// A non-password open error aborts the whole merge without saving
 							// anything already added.
-							var result = MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
 						// A cancelled password prompt goes on to the caller.
@@ -364,7 +364,7 @@ namespace DaldaLia
 		#region Manipulate
 		public static int GetPageCount(string filename)
 		{
-			var inputDoc = (PdfDocument) null;
+			PdfDocument inputDoc = null;
 			var ret = -1;
 			try
 			{
@@ -389,7 +389,7 @@ namespace DaldaLia
 		public static PageOrientation GetPageOrientation(string filename)
 		{
 			var orient = PageOrientation.Portrait;
-			var inputDoc = (PdfDocument)null;
+			PdfDocument inputDoc = null;
 			var pageCount = -1;
 			try
 			{
@@ -635,16 +635,14 @@ namespace DaldaLia
 				var pageratio = ((double)w) / h;
 				var pix_w = w;
 				var pix_h = h;
-				var iaspect = 0.0d;
-				iaspect = ((double)imageWidth) / imageHeight;
+				var iaspect = (double)imageWidth / imageHeight;
 				if (iaspect > pageratio)
 					pix_h = (int)(w / iaspect);
 				else
 					pix_w = (int)(iaspect * h);
-				var lt = 0 + inputRect.X + (0.5 * (w - pix_w));
-				var tp = 0 + inputRect.Y + (0.5 * (h - pix_h));
-				var drawingrectangle = new Rectangle((int)lt, (int)tp, (int)pix_w, (int)(pix_w / iaspect));
-				return drawingrectangle;
+				var lt = inputRect.X + (0.5 * (w - pix_w));
+				var tp = inputRect.Y + (0.5 * (h - pix_h));
+				return new Rectangle((int)lt, (int)tp, pix_w, (int)(pix_w / iaspect));
 			}
 			catch (Exception ex)
 			{
