@@ -239,18 +239,18 @@ namespace DaldaLia
 					// StartPage and EndPage are 1-based and inclusive.
 					for (var i = source.StartPage; i <= source.EndPage; i++)
 					{
-						var pagetoCopy = pdfFile.Pages[i - 1];
-						var copiedPage = destDoc.AddPage(pagetoCopy);
+						var pageToCopy = pdfFile.Pages[i - 1];
+						var copiedPage = destDoc.AddPage(pageToCopy);
 						InsertWatermarkImage(watermarkImage, copiedPage);
 						if (addNumbering)
 							AddNumberingToPdfPage(numberingFont, pageNumber++, copiedPage);
 						showProgress("Datei '" + source.Filename + "': Seite " + i + " wird verarbeitet", 1);
 						// For unrotated pages the source size is copied explicitly so the new page
 						// keeps the original dimensions.
-						if (pagetoCopy.Rotate == 0)
+						if (pageToCopy.Rotate == 0)
 						{
-							copiedPage.Width = pagetoCopy.Width;
-							copiedPage.Height = pagetoCopy.Height;
+							copiedPage.Width = pageToCopy.Width;
+							copiedPage.Height = pageToCopy.Height;
 						}
 					}
 					if (addBookmarks)
@@ -333,11 +333,11 @@ namespace DaldaLia
 			var format = new XStringFormat();
 			format.Alignment = XStringAlignment.Center;
 			format.LineAlignment = XLineAlignment.Far;
-			var gfx2 = XGraphics.FromPdfPage(destPage);
+			var gfx = XGraphics.FromPdfPage(destPage);
 			var rect = destPage.MediaBox.ToXRect();
 			rect.Inflate(0, -15);
-			gfx2.DrawRectangle(XPens.Aqua, rect);
-			gfx2.DrawString("Seite " + pageNo, font, XBrushes.Black, rect, format);
+			gfx.DrawRectangle(XPens.Aqua, rect);
+			gfx.DrawString("Seite " + pageNo, font, XBrushes.Black, rect, format);
 		}
 
 		#endregion
@@ -526,9 +526,9 @@ namespace DaldaLia
 				}
 				{
 					// Draw first page
-					var browsdx = pw/2;
-					var browsdy = ph;
-					box = new XRect(0d + browsdx*border, 0d + browsdy*border, browsdx - 2*browsdx*border, browsdy - 2*browsdy*border);
+					var cellWidth = pw/2;
+					var cellHeight = ph;
+					box = new XRect(0d + cellWidth*border, 0d + cellHeight*border, cellWidth - 2*cellWidth*border, cellHeight - 2*cellHeight*border);
 					gfx.DrawImage(xorigform, box);
 					box.Inflate(0, -10);
 					if (activateNumbering)
@@ -543,9 +543,9 @@ namespace DaldaLia
 					{
 						newbookmarks.Add(outputDoc.PageCount, item);
 					}
-					var browsdx = pw/2;
-					var browsdy = ph;
-					box = new XRect((pw/2 + browsdx*border), 0d + browsdy*border, browsdx - 2*browsdx*border, browsdy - 2*browsdy*border);
+					var cellWidth = pw/2;
+					var cellHeight = ph;
+					box = new XRect((pw/2 + cellWidth*border), 0d + cellHeight*border, cellWidth - 2*cellWidth*border, cellHeight - 2*cellHeight*border);
 					gfx.DrawImage(xorigform, box);
 					box.Inflate(0, -10);
 					if (activateNumbering)
