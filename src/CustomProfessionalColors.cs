@@ -20,8 +20,8 @@ namespace DaldaLia
 		/// <summary>
 		/// Menu strip reuses the toolbar's outer stops, 245 to 210, skipping the 235 middle.
 		/// </summary>
-		public override Color MenuStripGradientBegin { get { return Color.FromArgb(245, 245, 245); } }
-		public override Color MenuStripGradientEnd { get { return Color.FromArgb(210, 210, 210); } }
+		public override Color MenuStripGradientBegin { get { return Color.FromArgb(toolStripGradientBeginGrayValue, toolStripGradientBeginGrayValue, toolStripGradientBeginGrayValue); } }
+		public override Color MenuStripGradientEnd { get { return Color.FromArgb(toolStripGradientEndGrayValue, toolStripGradientEndGrayValue, toolStripGradientEndGrayValue); } }
 
 		private int toolStripGradientBeginGrayValue = 245;
 		private int toolStripGradientMiddleGrayValue = 235;
